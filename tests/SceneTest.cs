@@ -18,6 +18,24 @@ public abstract class SceneTest {
 		return new GameObject(typeof(T).Name) { tag = tag }.AddComponent<T>();
 	}
 
+	/// <summary>The ball as the level holds it: tagged Player, with its camera, score text and joystick.</summary>
+	protected static zPlayer Player() {
+		GameObject ball = new GameObject("Ball") { tag = "Player" };
+		ball.AddComponent<Rigidbody>();
+		ball.AddComponent<Collider>();
+		zPlayer player = ball.AddComponent<zPlayer>();
+		player.mainCam = Make<Camera>();
+		player.gui = Make<GUIText>();
+		player.joystick = Make<Joystick>();
+		player.hitClip = new AudioClip { name = "hit" };
+		return player;
+	}
+
+	/// <summary>What the engine's physics sends when other's collider enters the trigger.</summary>
+	protected static void Enter(Component trigger, Component other) {
+		trigger.gameObject.SendMessage("OnTriggerEnter", other.collider);
+	}
+
 	/// <summary>What the scripts write to the console while action runs.</summary>
 	protected static string Output(Action action) {
 		TextWriter console = Console.Out;
