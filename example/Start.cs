@@ -19,7 +19,6 @@ play.AddComponent<PlayGameScript>();
 Place<Renderer>("High Scores", Vector3.zero).gameObject.AddComponent<HighScoreScript>();
 Place<Renderer>("Credits", Vector3.zero).gameObject.AddComponent<CreditsScript>();
 Place<Renderer>("Options", Vector3.zero).gameObject.AddComponent<optionsScript>();
-Engine.Frame();
 play.SendMessage("OnMouseEnter");
 Console.WriteLine("menu: Play is red: " + (play.GetComponent(typeof(Renderer)) as Renderer).material.color.Equals(Color.red));
 play.SendMessage("OnMouseUp");
@@ -53,6 +52,7 @@ zDieTrigger dieTrigger = Place<zDieTrigger>("Water", new Vector3(0, 0, 20));
 dieTrigger.gameObject.AddComponent<AudioSource>();
 zLiftTrigger lift = Place<zLiftTrigger>("Lift trigger", new Vector3(5, 0, 15));
 lift.liftObject = new GameObject("Lift");
+lift.liftObject.transform.position = lift.transform.position;
 lift.vLiftSpeed = new Vector3(0, 0.1f, 0);
 lift.fMaxHeight = 3;
 
