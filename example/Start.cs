@@ -29,7 +29,7 @@ foreach (GameObject item in GameObject.scene.ToArray())
 Camera mainCam = Place<Camera>("Main Camera", Vector3.zero);
 GameObject ball = new GameObject("Ball") { tag = "Player" };
 ball.transform.position = new Vector3(0, 1, 0);
-Rigidbody body = ball.AddComponent<Rigidbody>();
+ball.AddComponent<Rigidbody>();
 Collider ballCollider = ball.AddComponent<Collider>();
 zPlayer player = ball.AddComponent<zPlayer>();
 player.mainCam = mainCam;

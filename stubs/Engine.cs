@@ -42,7 +42,7 @@ namespace UnityEngine {
 			}
 			if (Time.timeScale > 0) {
 				Send("FixedUpdate");
-				foreach (Rigidbody body in GameObject.scene.ToArray().Select(g => g.GetComponent(typeof(Rigidbody))).OfType<Rigidbody>())
+				foreach (Rigidbody body in GameObject.scene.Select(g => g.GetComponent(typeof(Rigidbody))).OfType<Rigidbody>())
 					body.transform.position += body.velocity * Time.fixedDeltaTime;
 			}
 			Send("Update");
@@ -78,7 +78,7 @@ namespace UnityEngine {
 		}
 
 		static IEnumerable<MonoBehaviour> Behaviours() {
-			return GameObject.scene.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+			return GameObject.scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
 		}
 
 		static void Send(string methodName) {
