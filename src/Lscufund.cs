@@ -54,7 +54,7 @@ public class Lscufund : MonoBehaviour {
     void OnTriggerStay(Collider other) {
 
         // Check if the thing iside the trigger is the Player
-        bInTrigger = other.gameObject.CompareTag("Player");
+        bInTrigger |= other.gameObject.CompareTag("Player");
     }
     
     void OnTriggerExit(Collider other) {

@@ -61,6 +61,7 @@ public class ResumeGameScript : MonoBehaviour {
         GUI.Box(new Rect(0,20,400,200), "Game Paused", myStyle);
 
         if(GUI.Button(new Rect(100, 50, 200, 40), "Resume game")) {
+            Screen.lockCursor = true;
             ingameMenuToggle = false;
             Time.timeScale = 1;
         }

@@ -11,7 +11,11 @@ public class zCannon : MonoBehaviour {
 
 	// Firerate
 	public float fireRate = 2;
-	private float nextFire = Time.time;
+	private float nextFire;
+
+	void Start () {
+		nextFire = Time.time;
+	}
 
 	void Update () {
         // Rotate towards the target

@@ -53,7 +53,7 @@ public class zLiftTrigger : MonoBehaviour {
     void OnTriggerStay(Collider other) 
 	{
         // Check if the thing iside the trigger is the Player
-        bInTrigger = other.gameObject.CompareTag("Player");
+        bInTrigger |= other.gameObject.CompareTag("Player");
     }
     
     void OnTriggerExit(Collider other) 

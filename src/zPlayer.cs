@@ -145,7 +145,7 @@ public class zPlayer : MonoBehaviour {
 
         RaycastHit[] hits = Physics.RaycastAll(charPos, cameraRay, maxsize);
         int nearestHit = -1;
-        float nearestHitDist = -100000000;
+        float nearestHitDist = float.MaxValue;
         for (int i = 0; i < hits.Length; i++) 
 		{
             RaycastHit hit = hits[i];
@@ -161,8 +161,7 @@ public class zPlayer : MonoBehaviour {
 			{
                 // Is this hit nearer than the last one?
                 float hitDist = (hit.point - charPos).sqrMagnitude;
-                // Greater squared distance wins, so this keeps the farthest hit.
-                if (hitDist > nearestHitDist) 
+                if (hitDist < nearestHitDist) 
 				{
                     nearestHitDist = hitDist;
                     nearestHit = i;

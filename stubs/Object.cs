@@ -61,7 +61,14 @@ namespace UnityEngine {
 
 		/// <summary>Adds a component; Awake is sent at once while the object is in the scene.</summary>
 		public T AddComponent<T>() where T : Component, new() {
-			T component = new T { gameObject = this };
+			Time.constructing = true;
+			T component;
+			try {
+				component = new T { gameObject = this };
+			}
+			finally {
+				Time.constructing = false;
+			}
 			components.Add(component);
 			if (scene.Contains(this))
 				Call(component, "Awake", null);

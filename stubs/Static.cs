@@ -5,7 +5,14 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
 	public static class Time {
-		public static float time { get; internal set; }
+		static float now;
+		internal static bool constructing;
+
+		/// <summary>As the engine does, refuses a read from a component's constructor or field initializer.</summary>
+		public static float time {
+			get => constructing ? throw new InvalidOperationException("Time.time can't be read while a component is constructed; read it in Awake or Start.") : now;
+			internal set => now = value;
+		}
 		public static float deltaTime { get; internal set; }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1;

@@ -25,11 +25,14 @@ public class CannonTests : SceneTest {
 		cannon.lookAtTarget.position = new Vector3(10, 0, 0);
 		cannon.angularSpeed = 10;
 		Engine.Frame();
-		Rigidbody shot = Assert.Single(Projectiles());
-		Assert.Equal(new Vector3(0, 0, 1), shot.transform.position);
 		// One 0.02 s frame at angular speed 10 slerps a fifth of the way to the target.
 		Quaternion turned = Quaternion.Slerp(Quaternion.identity, Quaternion.LookRotation(new Vector3(10, 0, 0)), 0.2f);
 		Assert.True((turned * Vector3.forward - cannon.transform.forward).magnitude < 1e-4f);
+		// The first shot comes once the time of its Start has passed.
+		Assert.Empty(Projectiles());
+		Engine.Frame();
+		Rigidbody shot = Assert.Single(Projectiles());
+		Assert.Equal(new Vector3(0, 0, 1), shot.transform.position);
 		Assert.True((shot.velocity - cannon.transform.forward * 40).magnitude < 1e-3f);
 		Engine.Frames(20);
 		Assert.True(cannon.transform.forward.x > 0.99f);

@@ -11,6 +11,8 @@ public class LiftTests : SceneTest {
 		trigger.fMaxHeight = 0.6f;
 		Engine.Frame();
 		trigger.gameObject.SendMessage("OnTriggerStay", player.collider);
+		// Another collider staying in the trigger beside the player stops nothing.
+		trigger.gameObject.SendMessage("OnTriggerStay", Make<Collider>());
 		Engine.Frame();
 		Assert.Equal(0.25f, trigger.liftObject.transform.position.y);
 		Engine.Frames(5);
