@@ -12,7 +12,6 @@ public class AddLives : MonoBehaviour {
         if (other.gameObject.CompareTag("Player") && HealthControl.LIVES < 9) {
 
             AudioSource.PlayClipAtPoint(audioClip, transform.position);
-            zPlayer _zPlayer = other.gameObject.GetComponent(typeof(zPlayer)) as zPlayer;
             Destroy(gameObject);
             HealthControl.LIVES++;
         }
