@@ -53,15 +53,15 @@ public class Lscufund : MonoBehaviour {
 
     void OnTriggerStay(Collider other) {
 
-        // Check if the thing iside the trigger is the Player
+        // Check if the thing inside the trigger is the Player
         bInTrigger |= other.gameObject.CompareTag("Player");
     }
     
     void OnTriggerExit(Collider other) {
 
-        // Check if the thing iside the trigger is the Player
+        // Check if the thing inside the trigger is the Player
         if (other.gameObject.CompareTag("Player")) {
-            bInTrigger = !other.gameObject.CompareTag("Player");
+            bInTrigger = false;
         }        
     }
 
