@@ -27,34 +27,34 @@ public class HighScoresScript : MonoBehaviour {
             while (text != null) {
                 switch (i) {
                     case 1:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d1").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d1").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 2:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d2").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d2").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 3:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d3").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d3").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 4:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d4").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d4").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 5:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d5").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d5").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 6:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d6").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d6").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 7:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d7").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d7").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 8:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d8").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d8").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 9:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d9").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d9").GetComponent(typeof(TextMesh))).text = text;
                         break;
                     case 10:
-                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d10").gameObject.GetComponent(typeof(TextMesh))).text = text;
+                        ((TextMesh)GameObject.FindGameObjectWithTag("hs3d10").GetComponent(typeof(TextMesh))).text = text;
                         break;
                 }
                 text = reader.ReadLine();

@@ -32,7 +32,7 @@ public class zCannon : MonoBehaviour {
 
             // Needs a child named "spawnPoint", and the projectile prefab needs a rigidbody for
             // the next line.
-            Transform newProjectile = Instantiate(projectile, transform.Find("spawnPoint").transform.position, Quaternion.identity)as Transform;
+            Transform newProjectile = Instantiate(projectile, transform.Find("spawnPoint").position, Quaternion.identity)as Transform;
 			newProjectile.rigidbody.AddForce(transform.forward * force);
 		}
 	}

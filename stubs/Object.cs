@@ -57,8 +57,6 @@ namespace UnityEngine {
 			scene.Add(this);
 		}
 
-		public GameObject gameObject => this;
-
 		/// <summary>Adds a component; Awake is sent at once while the object is in the scene.</summary>
 		public T AddComponent<T>() where T : Component, new() {
 			Time.constructing = true;
