@@ -7,10 +7,9 @@ namespace UnityEngine {
 	public class Rigidbody : Component {
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
-		public float mass = 1;
 
 		public void AddForce(Vector3 force) {
-			velocity += force * Time.fixedDeltaTime / mass;
+			velocity += force * Time.fixedDeltaTime;
 		}
 	}
 

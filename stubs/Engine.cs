@@ -5,8 +5,6 @@ using System.Linq;
 
 namespace UnityEngine {
 	public static class Engine {
-		/// <summary>Game time of one frame at a time scale of 1.</summary>
-		public const float step = 0.02f;
 		internal static string clicked;
 		/// <summary>The texts that GUI boxes and buttons showed in the last frame.</summary>
 		public static List<string> shown = new List<string>();
@@ -34,7 +32,7 @@ namespace UnityEngine {
 		public static void Click(string buttonText) => clicked = buttonText;
 
 		public static void Frame() {
-			Time.deltaTime = step * Time.timeScale;
+			Time.deltaTime = Time.fixedDeltaTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour behaviour in Behaviours().Where(b => !b.started)) {
 				behaviour.started = true;
